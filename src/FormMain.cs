@@ -44,10 +44,9 @@ namespace WindowServiceApp
         //定义带参数的构造函数
         public FormMain(string[] args)
         {
-            // This overload shows the main view directly and runs neither the registration check
-            // nor the update read.
+            // This overload runs the registration check but not the update read.
             this.InitializeComponent();
-            this.ShowMainForm();
+            this.CompareDateTime();
             //开机时自动运行则隐藏主界面
             if (args.Length > 0 && args[0] == "imh")
             {
@@ -71,12 +70,12 @@ namespace WindowServiceApp
             DataTable dt = ModelClass.GetInstance().ResultDataTable;
             if (dt.Rows.Count > 0)
             {
-                this.mOriginalLastDateTime = dt.Rows[0][Config.V_LAST_DATE_TIME_N].ToString();
+                this.mOriginalLastDateTime = dt.Rows[dt.Rows.Count - 1][Config.V_LAST_DATE_TIME_N].ToString();
                 // int.Parse throws if the stored day count or kind is not a whole number.
-                this.mTotalRegisterDay = int.Parse(dt.Rows[0][Config.V_REGISTER_DAY_N].ToString());
-                this.mOriginalDeadlineDateTime = dt.Rows[0][Config.V_DEADLINE_DATE_TIME_N].ToString();
-                this.mKind = int.Parse(dt.Rows[0][Config.V_KIND_N].ToString());
-                string vRegCode = dt.Rows[0][Config.V_REG_CODE_N].ToString();
+                this.mTotalRegisterDay = int.Parse(dt.Rows[dt.Rows.Count - 1][Config.V_REGISTER_DAY_N].ToString());
+                this.mOriginalDeadlineDateTime = dt.Rows[dt.Rows.Count - 1][Config.V_DEADLINE_DATE_TIME_N].ToString();
+                this.mKind = int.Parse(dt.Rows[dt.Rows.Count - 1][Config.V_KIND_N].ToString());
+                string vRegCode = dt.Rows[dt.Rows.Count - 1][Config.V_REG_CODE_N].ToString();
                 //在机器码最后2位之前插入注册类型标识
                 if (vCodeHost.Trim() != "")
                 {

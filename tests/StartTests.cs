@@ -1,0 +1,54 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WindowServiceApp.Tests
+{
+    public class StartTests : UiTest
+    {
+        private static void AssertMainView(FormMain form)
+        {
+            Assert.IsType<MobileUserControl>(Field<Panel>(form, "mainPanel").Controls[0]);
+            Assert.Contains(Command.GetFullYearName(), Field<ToolStripStatusLabel>(form, "statusDateTimeLabel").Text);
+        }
+
+        [Fact]
+        public void FirstStartWritesTheTrialRowAndASecondStartShowsTheMainViewAgain()
+        {
+            NewDatabase();
+            AssertMainView(new FormMain());
+            DataTable vRows = Rows();
+            Assert.Equal(1, vRows.Rows.Count);
+            Assert.Equal("", vRows.Rows[0][Config.V_REG_CODE_N]);
+            Assert.Equal((long)RegisterKind.RK_Try, Convert.ToInt64(vRows.Rows[0][Config.V_KIND_N]));
+            Assert.Equal(DateTime.Today.AddDays(90), Convert.ToDateTime(vRows.Rows[0][Config.V_DEADLINE_DATE_TIME_N]));
+
+            AssertMainView(new FormMain(new[] { "imh" }));
+            Assert.Equal(1, Rows().Rows.Count);
+        }
+
+        [Fact]
+        public void UpdateCheckWritesThePageDateAsTheLastUseDate()
+        {
+            NewDatabase();
+            ControlClass.GetInstance().SubmitRegisterTableDetail();
+            // Last used yesterday, with the 90 trial days still ahead of that day.
+            SQLiteHelper.ExecuteNonQuery("update RegisterTableDetail set DateTimeLast = date('now', 'localtime', '-1 day'), DateTimeEnd = date('now', 'localtime', '+89 day');");
+            UseThisThread();
+            AssertMainView(new FormMain());
+            Assert.True(Pump(() => Convert.ToDateTime(Rows().Rows[0][Config.V_LAST_DATE_TIME_N]) == DateTime.Today));
+        }
+
+        [Fact]
+        public void ClosingTheMainWindowHidesItToTheTray()
+        {
+            NewDatabase();
+            FormMain vForm = new FormMain();
+            vForm.Show();
+            vForm.Close();
+            Assert.False(vForm.Visible);
+            Assert.False(vForm.IsDisposed);
+        }
+    }
+}
