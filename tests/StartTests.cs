@@ -17,7 +17,8 @@ namespace WindowServiceApp.Tests
         public void FirstStartWritesTheTrialRowAndASecondStartShowsTheMainViewAgain()
         {
             NewDatabase();
-            AssertMainView(new FormMain());
+            // Started with the system, as these tests start it, so that no update check runs.
+            AssertMainView(new FormMain(new[] { "imh" }));
             DataTable vRows = Rows();
             Assert.Equal(1, vRows.Rows.Count);
             Assert.Equal("", vRows.Rows[0][Config.V_REG_CODE_N]);
@@ -29,22 +30,26 @@ namespace WindowServiceApp.Tests
         }
 
         [Fact]
-        public void UpdateCheckWritesThePageDateAsTheLastUseDate()
+        public void UpdateCheckWritesThePageDateIntoTheNewestRow()
         {
             NewDatabase();
             ControlClass.GetInstance().SubmitRegisterTableDetail();
-            // Last used yesterday, with the 90 trial days still ahead of that day.
-            SQLiteHelper.ExecuteNonQuery("update RegisterTableDetail set DateTimeLast = date('now', 'localtime', '-1 day'), DateTimeEnd = date('now', 'localtime', '+89 day');");
+            ControlClass.GetInstance().SubmitRegisterTableDetail();
+            // The newest row was last used yesterday, with the 90 trial days still ahead of that day.
+            SQLiteHelper.ExecuteNonQuery("update RegisterTableDetail set DateTimeLast = date('now', 'localtime', '-1 day'), " +
+                "DateTimeEnd = date('now', 'localtime', '+89 day') where rowid = (select max(rowid) from RegisterTableDetail);");
             UseThisThread();
             AssertMainView(new FormMain());
-            Assert.True(Pump(() => Convert.ToDateTime(Rows().Rows[0][Config.V_LAST_DATE_TIME_N]) == DateTime.Today));
+            Assert.True(Pump(() => Convert.ToDateTime(Rows().Rows[1][Config.V_LAST_DATE_TIME_N]) == DateTime.Today));
+            // The deadline moves on by the trial days less the one day since the last use.
+            Assert.Equal(DateTime.Today.AddDays(89 + 89), Convert.ToDateTime(Rows().Rows[1][Config.V_DEADLINE_DATE_TIME_N]));
         }
 
         [Fact]
         public void ClosingTheMainWindowHidesItToTheTray()
         {
             NewDatabase();
-            FormMain vForm = new FormMain();
+            FormMain vForm = new FormMain(new[] { "imh" });
             vForm.Show();
             vForm.Close();
             Assert.False(vForm.Visible);
