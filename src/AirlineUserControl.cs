@@ -127,45 +127,45 @@ namespace WindowServiceApp
             // 
             this.txtStartCity.Location = new System.Drawing.Point(86, 27);
             this.txtStartCity.Name = "txtStartCity";
-            this.txtStartCity.Size = new System.Drawing.Size(80, 21);
+            this.txtStartCity.Size = new System.Drawing.Size(70, 21);
             this.txtStartCity.TabIndex = 2;
             // 
             // lblLastCity
             // 
             this.lblLastCity.AutoSize = true;
-            this.lblLastCity.Location = new System.Drawing.Point(176, 31);
+            this.lblLastCity.Location = new System.Drawing.Point(166, 31);
             this.lblLastCity.Name = "lblLastCity";
             this.lblLastCity.TabIndex = 3;
             this.lblLastCity.Text = "到达城市：";
             // 
             // txtLastCity
             // 
-            this.txtLastCity.Location = new System.Drawing.Point(242, 27);
+            this.txtLastCity.Location = new System.Drawing.Point(232, 27);
             this.txtLastCity.Name = "txtLastCity";
-            this.txtLastCity.Size = new System.Drawing.Size(80, 21);
+            this.txtLastCity.Size = new System.Drawing.Size(70, 21);
             this.txtLastCity.TabIndex = 4;
             // 
             // lblDate
             // 
             this.lblDate.AutoSize = true;
-            this.lblDate.Location = new System.Drawing.Point(332, 31);
+            this.lblDate.Location = new System.Drawing.Point(312, 31);
             this.lblDate.Name = "lblDate";
             this.lblDate.TabIndex = 5;
             this.lblDate.Text = "日期：";
             // 
             // dtpDate
             // 
-            this.dtpDate.Location = new System.Drawing.Point(374, 27);
+            this.dtpDate.Location = new System.Drawing.Point(354, 27);
             this.dtpDate.Name = "dtpDate";
-            this.dtpDate.Size = new System.Drawing.Size(100, 21);
+            this.dtpDate.Size = new System.Drawing.Size(90, 21);
             this.dtpDate.TabIndex = 6;
             this.dtpDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
             // btnAirlineQuery
             // 
-            this.btnAirlineQuery.Location = new System.Drawing.Point(484, 24);
+            this.btnAirlineQuery.Location = new System.Drawing.Point(454, 23);
             this.btnAirlineQuery.Name = "btnAirlineQuery";
-            this.btnAirlineQuery.Size = new System.Drawing.Size(68, 26);
+            this.btnAirlineQuery.Size = new System.Drawing.Size(68, 28);
             this.btnAirlineQuery.TabIndex = 7;
             this.btnAirlineQuery.Text = "查询";
             this.btnAirlineQuery.UseVisualStyleBackColor = true;
@@ -175,7 +175,7 @@ namespace WindowServiceApp
             // 
             this.picAirlineQuery.AutoSize = true;
             this.picAirlineQuery.ForeColor = System.Drawing.Color.Red;
-            this.picAirlineQuery.Location = new System.Drawing.Point(562, 31);
+            this.picAirlineQuery.Location = new System.Drawing.Point(532, 31);
             this.picAirlineQuery.Name = "picAirlineQuery";
             this.picAirlineQuery.Text = "正在查询...";
             this.picAirlineQuery.Visible = false;
@@ -192,7 +192,7 @@ namespace WindowServiceApp
             // 
             // AirlineUserControl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.groupBoxAirline);
             this.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));

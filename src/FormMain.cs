@@ -353,9 +353,11 @@ namespace WindowServiceApp
             {
                 // The application exits only when the dialog was opened from an expiry prompt and
                 // nothing was registered. Opened from the toolbar, the main window stays.
+                // Application.Exit would not end it: at a start no message loop runs yet, and later
+                // the FormClosing handler cancels it while mHaveRegister is 0.
                 if (this.mIsGoTo)
                     //关闭（退出）软件
-                    Application.Exit();
+                    Environment.Exit(0);
             }
         }
 

@@ -119,9 +119,9 @@ namespace WindowServiceApp
             // 
             // btnIPQuery
             // 
-            this.btnIPQuery.Location = new System.Drawing.Point(216, 24);
+            this.btnIPQuery.Location = new System.Drawing.Point(216, 23);
             this.btnIPQuery.Name = "btnIPQuery";
-            this.btnIPQuery.Size = new System.Drawing.Size(68, 26);
+            this.btnIPQuery.Size = new System.Drawing.Size(68, 28);
             this.btnIPQuery.TabIndex = 3;
             this.btnIPQuery.Text = "查询";
             this.btnIPQuery.UseVisualStyleBackColor = true;
@@ -144,7 +144,7 @@ namespace WindowServiceApp
             // 
             // IPUserControl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.groupBoxIP);
             this.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));

@@ -118,9 +118,9 @@ namespace WindowServiceApp
             // 
             // btnMobileQuery
             // 
-            this.btnMobileQuery.Location = new System.Drawing.Point(216, 24);
+            this.btnMobileQuery.Location = new System.Drawing.Point(216, 23);
             this.btnMobileQuery.Name = "btnMobileQuery";
-            this.btnMobileQuery.Size = new System.Drawing.Size(68, 26);
+            this.btnMobileQuery.Size = new System.Drawing.Size(68, 28);
             this.btnMobileQuery.TabIndex = 3;
             this.btnMobileQuery.Text = "查询";
             this.btnMobileQuery.UseVisualStyleBackColor = true;
@@ -143,7 +143,7 @@ namespace WindowServiceApp
             // 
             // MobileUserControl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.groupBoxMobile);
             this.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));

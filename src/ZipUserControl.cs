@@ -120,9 +120,9 @@ namespace WindowServiceApp
             // 
             // btnZipQuery
             // 
-            this.btnZipQuery.Location = new System.Drawing.Point(196, 24);
+            this.btnZipQuery.Location = new System.Drawing.Point(196, 23);
             this.btnZipQuery.Name = "btnZipQuery";
-            this.btnZipQuery.Size = new System.Drawing.Size(68, 26);
+            this.btnZipQuery.Size = new System.Drawing.Size(68, 28);
             this.btnZipQuery.TabIndex = 3;
             this.btnZipQuery.Text = "查询";
             this.btnZipQuery.UseVisualStyleBackColor = true;
@@ -149,7 +149,7 @@ namespace WindowServiceApp
             // 
             // ZipUserControl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.groupBoxZip);
             this.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
