@@ -28,8 +28,9 @@ namespace WindowServiceApp
         public static readonly string V_UPDATE_URL_C = ConfigurationManager.AppSettings["UpdateUrl"];
 
         #region 服务地址
-        // All are read together, before the first service client is made: under Mono, making one
-        // in a test's application domain hides the program's appSettings from later reads.
+        // Read together when Config is first used, which under Mono is before the first service
+        // client's base constructor runs: making a client in a test's application domain hides the
+        // appSettings from any later read.
         public static readonly string V_TRAIN_TIME_URL_C = ConfigurationManager.AppSettings["TrainTimeWebService"];
         public static readonly string V_MOBILE_CODE_URL_C = ConfigurationManager.AppSettings["MobileCodeWS"];
         public static readonly string V_IP_ADDRESS_URL_C = ConfigurationManager.AppSettings["IpAddressSearchWebService"];

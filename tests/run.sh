@@ -6,6 +6,6 @@ cd "$(dirname "$0")/.."
 dotnet build stubs -o stubs/bin/out
 dotnet stubs/bin/out/WebServiceStub.dll &
 stub=$!
-trap 'kill $stub' EXIT
+trap 'kill $stub 2>/dev/null || true' EXIT
 for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/8090) 2>/dev/null && break; sleep 0.2; done
 xvfb-run -a dotnet test tests
