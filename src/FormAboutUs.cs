@@ -12,6 +12,7 @@ namespace WindowServiceApp
         public FormAboutUs()
         {
             InitializeComponent();
+            this.lblName.Text = Application.ProductName;
             this.lblVersion.Text = "版本：" + Application.ProductVersion;
         }
 
@@ -50,7 +51,6 @@ namespace WindowServiceApp
             this.lblName.AutoSize = true;
             this.lblName.Location = new System.Drawing.Point(20, 20);
             this.lblName.Name = "lblName";
-            this.lblName.Text = "超级给力查询工具";
             // 
             // lblVersion
             // 

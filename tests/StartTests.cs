@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -43,6 +45,35 @@ namespace WindowServiceApp.Tests
             Assert.True(Pump(() => Convert.ToDateTime(Rows().Rows[1][Config.V_LAST_DATE_TIME_N]) == DateTime.Today));
             // The deadline moves on by the trial days less the one day since the last use.
             Assert.Equal(DateTime.Today.AddDays(89 + 89), Convert.ToDateTime(Rows().Rows[1][Config.V_DEADLINE_DATE_TIME_N]));
+        }
+
+        [Fact]
+        public void StartWithImhThroughMainKeepsTheMainWindowHidden()
+        {
+            NewDatabase();
+            bool? vShown = null;
+            Thread vThread = new Thread(() =>
+            {
+                System.Windows.Forms.Timer vTimer = new System.Windows.Forms.Timer { Interval = 2000 };
+                vTimer.Tick += delegate
+                {
+                    vTimer.Stop();
+                    // Only a main window made on this thread counts, not those of other tests.
+                    vShown = Application.OpenForms.OfType<FormMain>().Any(f => f.Visible && !f.InvokeRequired);
+                    Application.ExitThread();
+                };
+                // Under Mono a timer waits for its thread's message queue, which DoEvents makes.
+                Application.DoEvents();
+                vTimer.Start();
+                typeof(FormMain).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "imh" } });
+            });
+            // Under Mono, ExitThread ends a loop without a main form only on the thread that first
+            // used the display, so the test waits for the result rather than for the thread.
+            vThread.IsBackground = true;
+            vThread.SetApartmentState(ApartmentState.STA);
+            vThread.Start();
+            Assert.True(SpinWait.SpinUntil(() => vShown.HasValue, TimeSpan.FromSeconds(30)));
+            Assert.False(vShown.Value);
         }
 
         [Fact]
