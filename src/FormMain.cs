@@ -541,7 +541,7 @@ namespace WindowServiceApp
         private void InvokeIP()
         {
             IPUserControl vIPUserControl = new IPUserControl();
-            this.DockReform(vIPUserControl, this.PhoneToolStripButton.Text);
+            this.DockReform(vIPUserControl, this.IpToolStripButton.Text);
         }
 
         /// <summary>
@@ -618,9 +618,13 @@ namespace WindowServiceApp
         /// <param name="p"></param>
         private void DockReform(UserControl vUserControl, string p)
         {
-            // The panel holds one docked view at a time, and the earlier view is removed first.
+            // The panel holds one docked view at a time, and the earlier view is removed and disposed first.
             if (this.mainPanel.Controls.Count > 0)
+            {
+                Control vOldControl = this.mainPanel.Controls[0];
                 this.mainPanel.Controls.Clear();
+                vOldControl.Dispose();
+            }
             this.mainPanel.Text = p;
             this.mainPanel.Controls.Add(vUserControl);
         }
