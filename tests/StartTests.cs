@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -60,19 +61,26 @@ namespace WindowServiceApp.Tests
                     vTimer.Stop();
                     // Only a main window made on this thread counts, not those of other tests.
                     vShown = Application.OpenForms.OfType<FormMain>().Any(f => f.Visible && !f.InvokeRequired);
-                    Application.ExitThread();
+                    // Under Mono, ExitThread ends a loop without a main form only on the thread that
+                    // first used the display, so the loop is left by an exception. A loop left
+                    // running would use the display beside the later tests and can abort the run.
+                    throw new OperationCanceledException();
                 };
                 // Under Mono a timer waits for its thread's message queue, which DoEvents makes.
                 Application.DoEvents();
                 vTimer.Start();
-                typeof(FormMain).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "imh" } });
+                try
+                {
+                    typeof(FormMain).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "imh" } });
+                }
+                catch (TargetInvocationException)
+                {
+                }
             });
-            // Under Mono, ExitThread ends a loop without a main form only on the thread that first
-            // used the display, so the test waits for the result rather than for the thread.
             vThread.IsBackground = true;
             vThread.SetApartmentState(ApartmentState.STA);
             vThread.Start();
-            Assert.True(SpinWait.SpinUntil(() => vShown.HasValue, TimeSpan.FromSeconds(30)));
+            Assert.True(vThread.Join(TimeSpan.FromSeconds(30)));
             Assert.False(vShown.Value);
         }
 
