@@ -8,7 +8,6 @@ namespace WindowServiceApp
     /// </summary>
     public class AirlineUserControl : System.Windows.Forms.UserControl
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public AirlineUserControl()
         {
             InitializeComponent();
@@ -17,7 +16,6 @@ namespace WindowServiceApp
         #region 全局和初始化代码
         private cn.com.webxml.webservice.Airline.DomesticAirline _domesticAirline;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void initWebService()
         {
             if (this._domesticAirline == null)
@@ -29,7 +27,6 @@ namespace WindowServiceApp
         #endregion
 
         #region 服务接口调用
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnAirlineCompletedHandler(object sender, cn.com.webxml.webservice.Airline.getDomesticAirlinesTimeCompletedEventArgs e)
         {
             this.picAirlineQuery.Visible = false;
@@ -44,7 +41,6 @@ namespace WindowServiceApp
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnAirlineQuery_Click(object sender, EventArgs e)
         {
             if (this.txtStartCity.Text.Trim() == "" || this.txtLastCity.Text.Trim() == "")
@@ -69,7 +65,6 @@ namespace WindowServiceApp
         private System.Windows.Forms.Label picAirlineQuery;
         private System.Windows.Forms.DataGridView dataAirlineQuery;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -79,7 +74,6 @@ namespace WindowServiceApp
             base.Dispose(disposing);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.groupBoxAirline = new System.Windows.Forms.GroupBox();

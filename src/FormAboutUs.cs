@@ -8,7 +8,6 @@ namespace WindowServiceApp
     /// </summary>
     public class FormAboutUs : System.Windows.Forms.Form
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public FormAboutUs()
         {
             InitializeComponent();
@@ -16,7 +15,6 @@ namespace WindowServiceApp
             this.lblVersion.Text = "版本：" + Application.ProductVersion;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnOK_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -28,7 +26,6 @@ namespace WindowServiceApp
         private System.Windows.Forms.Label lblVersion;
         private System.Windows.Forms.Button btnOK;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -38,7 +35,6 @@ namespace WindowServiceApp
             base.Dispose(disposing);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.lblName = new System.Windows.Forms.Label();

@@ -8,7 +8,6 @@ namespace WindowServiceApp
     /// </summary>
     public class MobileUserControl : System.Windows.Forms.UserControl
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public MobileUserControl()
         {
             InitializeComponent();
@@ -17,7 +16,6 @@ namespace WindowServiceApp
         #region 全局和初始化代码
         private cn.com.webxml.webservice.Mobile.MobileCodeWS _mobileCodeWS;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void initWebService()
         {
             if (this._mobileCodeWS == null)
@@ -29,7 +27,6 @@ namespace WindowServiceApp
         #endregion
 
         #region 服务接口调用
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnMobileCompletedHandler(object sender, cn.com.webxml.webservice.Mobile.getMobileCodeInfoCompletedEventArgs e)
         {
             this.picMobileQuery.Visible = false;
@@ -43,7 +40,6 @@ namespace WindowServiceApp
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnMobileQuery_Click(object sender, EventArgs e)
         {
             if (this.txtMobile.Text.Trim() == "")
@@ -64,7 +60,6 @@ namespace WindowServiceApp
         private System.Windows.Forms.Label picMobileQuery;
         private System.Windows.Forms.Label lblMobileResult;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -74,7 +69,6 @@ namespace WindowServiceApp
             base.Dispose(disposing);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.groupBoxMobile = new System.Windows.Forms.GroupBox();

@@ -12,7 +12,6 @@ namespace WindowServiceApp
         private const string V_RUN_KEY = @"Software\Microsoft\Windows\CurrentVersion\Run";
         private const string V_RUN_NAME = "WindowServiceApp";
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public SettingUserControl()
         {
             InitializeComponent();
@@ -23,7 +22,6 @@ namespace WindowServiceApp
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void chkAutoRun_CheckedChanged(object sender, EventArgs e)
         {
             using (RegistryKey vKey = Registry.CurrentUser.CreateSubKey(V_RUN_KEY))
@@ -40,7 +38,6 @@ namespace WindowServiceApp
         private System.Windows.Forms.GroupBox groupBoxSetting;
         private System.Windows.Forms.CheckBox chkAutoRun;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -50,7 +47,6 @@ namespace WindowServiceApp
             base.Dispose(disposing);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.groupBoxSetting = new System.Windows.Forms.GroupBox();

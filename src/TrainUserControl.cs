@@ -17,15 +17,14 @@ namespace WindowServiceApp
     /// </summary>
     public class TrainUserControl : System.Windows.Forms.UserControl
     {
-         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public TrainUserControl()
-            {
-                // Controls must exist before the service handlers are wired, since every handler
-                // writes to a notice label and a grid.
-                InitializeComponent();
-                // Runs once per instance, so every Click handler can assume the proxy is set.
-                initWebService();
-            }
+        public TrainUserControl()
+        {
+            // Controls must exist before the service handlers are wired, since every handler
+            // writes to a notice label and a grid.
+            InitializeComponent();
+            // Runs once per instance, so every Click handler can assume the proxy is set.
+            initWebService();
+        }
         #region 全局和初始化代码
         /// <summary>
         /// One proxy is shared by all three tabs; each tab uses a different async method and a
@@ -33,7 +32,6 @@ namespace WindowServiceApp
         /// </summary>
         private cn.com.webxml.webservice.Train.TrainTimeWebService _trainTimeWebService;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void initWebService()
         {
             // The null guard keeps the three handlers from being subscribed twice if this is
@@ -51,7 +49,6 @@ namespace WindowServiceApp
         #endregion
 
         #region 服务接口调用
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OntrainStationTimeCompletedHandler(object sender, cn.com.webxml.webservice.Train.getStationAndTimeDataSetByLikeTrainCodeCompletedEventArgs e)
         {
             // The notice is hidden before the outcome is checked, so it clears on both success and
@@ -72,7 +69,6 @@ namespace WindowServiceApp
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnTrainDetailCompletedHandlerForStationName(object sender, cn.com.webxml.webservice.Train.getStationAndTimeByStationNameCompletedEventArgs e)
         {
             // Hidden first, for the same reason as in the other handlers.
@@ -89,7 +85,6 @@ namespace WindowServiceApp
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnTrainCodeQuery_Click(object sender, EventArgs e)
         {
             // Blank or whitespace-only input does nothing: the notice stays hidden and no request
@@ -105,7 +100,6 @@ namespace WindowServiceApp
             this._trainTimeWebService.getDetailInfoByTrainCodeAsync(this.txtTrainCode.Text, "");
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnTrainDetailCompletedHandlerForTrainCode(object sender, cn.com.webxml.webservice.Train.getDetailInfoByTrainCodeCompletedEventArgs e)
         {
             // Hidden first, for the same reason as in the other handlers.
@@ -121,7 +115,6 @@ namespace WindowServiceApp
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnStationNameQuery_Click(object sender, EventArgs e)
         {
             // Only the station name is required; the second box is passed as it stands, even if it
@@ -134,7 +127,6 @@ namespace WindowServiceApp
             this._trainTimeWebService.getStationAndTimeByStationNameAsync(this.txtStationName.Text, this.txtTrainNameLength.Text, "");
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnTrainStationTimeQuery_Click(object sender, EventArgs e)
         {
             // Blank input is ignored; otherwise the text is sent untrimmed.
@@ -194,7 +186,6 @@ namespace WindowServiceApp
         private System.Windows.Forms.Label lblTrainStationName;
         private System.Windows.Forms.Label picTrainStationTimeQuery;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -204,7 +195,6 @@ namespace WindowServiceApp
             base.Dispose(disposing);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.groupBoxTrain = new System.Windows.Forms.GroupBox();

@@ -8,7 +8,6 @@ namespace WindowServiceApp
     /// </summary>
     public class ZipUserControl : System.Windows.Forms.UserControl
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ZipUserControl()
         {
             InitializeComponent();
@@ -17,7 +16,6 @@ namespace WindowServiceApp
         #region 全局和初始化代码
         private cn.com.webxml.webservice.Zip.ChinaZipSearchWebService _chinaZipSearchWebService;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void initWebService()
         {
             if (this._chinaZipSearchWebService == null)
@@ -29,7 +27,6 @@ namespace WindowServiceApp
         #endregion
 
         #region 服务接口调用
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnZipCompletedHandler(object sender, cn.com.webxml.webservice.Zip.getAddressByZipCodeCompletedEventArgs e)
         {
             this.picZipQuery.Visible = false;
@@ -44,7 +41,6 @@ namespace WindowServiceApp
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnZipQuery_Click(object sender, EventArgs e)
         {
             if (this.txtZip.Text.Trim() == "")
@@ -65,7 +61,6 @@ namespace WindowServiceApp
         private System.Windows.Forms.Label picZipQuery;
         private System.Windows.Forms.DataGridView dataZipQuery;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -75,7 +70,6 @@ namespace WindowServiceApp
             base.Dispose(disposing);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.groupBoxZip = new System.Windows.Forms.GroupBox();
