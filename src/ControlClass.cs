@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SQLite;
-using System.Management;
 using System.Runtime.CompilerServices;
 
 namespace WindowServiceApp

@@ -1,12 +1,5 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Drawing.Design;
 using System.Windows.Forms;
-using System.Web.Services;
-using System.Management;
-using System.Data.SQLite;
 
 namespace WindowServiceApp
 {
