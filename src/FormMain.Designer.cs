@@ -27,7 +27,7 @@ namespace WindowServiceApp
             this.TrainTimeToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.AirlineToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.netButstatBut = new System.Windows.Forms.ToolStripButton();
+            this.SettingToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.RegisterToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.HelpToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.notifyContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -75,7 +75,7 @@ namespace WindowServiceApp
             this.TrainTimeToolStripButton,
             this.AirlineToolStripButton,
             this.toolStripSeparator1,
-            this.netButstatBut,
+            this.SettingToolStripButton,
             this.RegisterToolStripButton,
             this.HelpToolStripButton});
             this.mainToolStrip.Location = new System.Drawing.Point(0, 0);
@@ -149,16 +149,16 @@ namespace WindowServiceApp
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(6, 88);
             // 
-            // netButstatBut
+            // SettingToolStripButton
             // 
-            this.netButstatBut.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.netButstatBut.Image = ((System.Drawing.Image)(resources.GetObject("netButstatBut.Image")));
-            this.netButstatBut.ImageTransparentColor = System.Drawing.Color.Transparent;
-            this.netButstatBut.Name = "netButstatBut";
-            this.netButstatBut.Size = new System.Drawing.Size(68, 85);
-            this.netButstatBut.Text = "设置";
-            this.netButstatBut.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.netButstatBut.Click += new System.EventHandler(this.SettingToolStripButton_Click);
+            this.SettingToolStripButton.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.SettingToolStripButton.Image = ((System.Drawing.Image)(resources.GetObject("SettingToolStripButton.Image")));
+            this.SettingToolStripButton.ImageTransparentColor = System.Drawing.Color.Transparent;
+            this.SettingToolStripButton.Name = "SettingToolStripButton";
+            this.SettingToolStripButton.Size = new System.Drawing.Size(68, 85);
+            this.SettingToolStripButton.Text = "设置";
+            this.SettingToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.SettingToolStripButton.Click += new System.EventHandler(this.SettingToolStripButton_Click);
             // 
             // RegisterToolStripButton
             // 
@@ -212,8 +212,8 @@ namespace WindowServiceApp
             this.mainNotifyIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("mainNotifyIcon.Icon")));
             this.mainNotifyIcon.Text = "超级给力查询工具";
             this.mainNotifyIcon.Visible = true;
-            this.mainNotifyIcon.Click += new System.EventHandler(this.Form_SizeChanged);
-            this.mainNotifyIcon.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseClick);
+            this.mainNotifyIcon.Click += new System.EventHandler(this.MainNotifyIcon_Click);
+            this.mainNotifyIcon.MouseClick += new System.Windows.Forms.MouseEventHandler(this.MainNotifyIcon_MouseClick);
             // 
             // myWebBrowser
             // 
@@ -253,7 +253,7 @@ namespace WindowServiceApp
             this.Name = "FormMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "超级给力查询工具";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HelpToolStripMenuItem_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
             this.statusStrip.ResumeLayout(false);
             this.statusStrip.PerformLayout();
             this.mainToolStrip.ResumeLayout(false);
@@ -268,7 +268,7 @@ namespace WindowServiceApp
         private System.Windows.Forms.ToolStripStatusLabel statusDateTimeLabel;
         private System.Windows.Forms.ToolStrip mainToolStrip;
         private System.Windows.Forms.ToolStripButton PhoneToolStripButton;
-        private System.Windows.Forms.ToolStripButton netButstatBut;
+        private System.Windows.Forms.ToolStripButton SettingToolStripButton;
         private System.Windows.Forms.ContextMenuStrip notifyContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem ShowToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ExitToolStripMenuItem;

@@ -10,7 +10,7 @@ namespace WindowServiceApp
         /// 1 once a registration record was read, 0 on first run.
         /// </summary>
         private int mExit = 0;
-        private int mHaveRegister = 0;
+        private int mExitConfirmed = 0;
         private int mTotalRegisterDay = 0;
         private int mKind = 0;
         /// <summary>
@@ -354,7 +354,7 @@ namespace WindowServiceApp
                 // The application exits only when the dialog was opened from an expiry prompt and
                 // nothing was registered. Opened from the toolbar, the main window stays.
                 // Application.Exit would not end it: at a start no message loop runs yet, and later
-                // the FormClosing handler cancels it while mHaveRegister is 0.
+                // the FormClosing handler cancels it while mExitConfirmed is 0.
                 if (this.mIsGoTo)
                     //关闭（退出）软件
                     Environment.Exit(0);
@@ -409,11 +409,11 @@ namespace WindowServiceApp
             {
                 // This is set before Application.Exit, because Exit raises FormClosing and the
                 // handler cancels the close while the flag is 0.
-                this.mHaveRegister = 1;
+                this.mExitConfirmed = 1;
                 Application.Exit();
             }
             else
-                this.mHaveRegister = 0;
+                this.mExitConfirmed = 0;
         }
 
         /// <summary>
@@ -421,11 +421,11 @@ namespace WindowServiceApp
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void HelpToolStripMenuItem_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // With the flag at 0, closing only hides the window to the tray and the process keeps
             // running.
-            if (this.mHaveRegister == 0)
+            if (this.mExitConfirmed == 0)
             {
                 e.Cancel = true;//用Cancel屏蔽关闭窗体，实现只关而不退出程序 
                 this.Visible = false;
@@ -441,7 +441,7 @@ namespace WindowServiceApp
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form1_MouseClick(object sender, MouseEventArgs e)
+        private void MainNotifyIcon_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -454,10 +454,9 @@ namespace WindowServiceApp
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form_SizeChanged(object sender, EventArgs e)
+        private void MainNotifyIcon_Click(object sender, EventArgs e)
         {
-            // The tray icon's Click is also wired here, so clicking the icon restores a minimized
-            // window.
+            // Clicking the tray icon restores a minimized window.
             if (this.WindowState == FormWindowState.Minimized)
                 this.ExpandForm();
         }
@@ -499,7 +498,7 @@ namespace WindowServiceApp
         private void SettingReform()
         {
             SettingUserControl vSettingUserControl = new SettingUserControl();
-            this.DockReform(vSettingUserControl, this.netButstatBut.Text);
+            this.DockReform(vSettingUserControl, this.SettingToolStripButton.Text);
         }
 
         #endregion
@@ -615,8 +614,8 @@ namespace WindowServiceApp
         /// 停靠窗体
         /// </summary>
         /// <param name="vUserControl"></param>
-        /// <param name="p"></param>
-        private void DockReform(UserControl vUserControl, string p)
+        /// <param name="vTitle"></param>
+        private void DockReform(UserControl vUserControl, string vTitle)
         {
             // The panel holds one docked view at a time, and the earlier view is removed and disposed first.
             if (this.mainPanel.Controls.Count > 0)
@@ -625,7 +624,7 @@ namespace WindowServiceApp
                 this.mainPanel.Controls.Clear();
                 vOldControl.Dispose();
             }
-            this.mainPanel.Text = p;
+            this.mainPanel.Text = vTitle;
             this.mainPanel.Controls.Add(vUserControl);
         }
 
