@@ -29,7 +29,7 @@ namespace WindowServiceApp
         #region 服务接口调用
         private void OnAirlineCompletedHandler(object sender, cn.com.webxml.webservice.Airline.getDomesticAirlinesTimeCompletedEventArgs e)
         {
-            this.picAirlineQuery.Visible = false;
+            this.lblAirlineQueryNotice.Visible = false;
             if (e.Error == null)//执行成功
             {
                 // Only the first table of the returned DataSet is shown.
@@ -47,7 +47,7 @@ namespace WindowServiceApp
             {
                 return;
             }
-            this.picAirlineQuery.Visible = true;
+            this.lblAirlineQueryNotice.Visible = true;
             this._domesticAirline.getDomesticAirlinesTimeAsync(this.txtStartCity.Text, this.txtLastCity.Text, this.dtpDate.Value.ToString(Config.V_DATE_FORMAT), "");
         }
         #endregion
@@ -62,7 +62,7 @@ namespace WindowServiceApp
         private System.Windows.Forms.Label lblDate;
         private System.Windows.Forms.DateTimePicker dtpDate;
         private System.Windows.Forms.Button btnAirlineQuery;
-        private System.Windows.Forms.Label picAirlineQuery;
+        private System.Windows.Forms.Label lblAirlineQueryNotice;
         private System.Windows.Forms.DataGridView dataAirlineQuery;
 
         protected override void Dispose(bool disposing)
@@ -84,7 +84,7 @@ namespace WindowServiceApp
             this.lblDate = new System.Windows.Forms.Label();
             this.dtpDate = new System.Windows.Forms.DateTimePicker();
             this.btnAirlineQuery = new System.Windows.Forms.Button();
-            this.picAirlineQuery = new System.Windows.Forms.Label();
+            this.lblAirlineQueryNotice = new System.Windows.Forms.Label();
             this.dataAirlineQuery = new System.Windows.Forms.DataGridView();
             this.groupBoxAirline.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataAirlineQuery)).BeginInit();
@@ -99,7 +99,7 @@ namespace WindowServiceApp
             this.groupBoxAirline.Controls.Add(this.lblDate);
             this.groupBoxAirline.Controls.Add(this.dtpDate);
             this.groupBoxAirline.Controls.Add(this.btnAirlineQuery);
-            this.groupBoxAirline.Controls.Add(this.picAirlineQuery);
+            this.groupBoxAirline.Controls.Add(this.lblAirlineQueryNotice);
             this.groupBoxAirline.Controls.Add(this.dataAirlineQuery);
             this.groupBoxAirline.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.groupBoxAirline.Location = new System.Drawing.Point(0, 0);
@@ -165,14 +165,14 @@ namespace WindowServiceApp
             this.btnAirlineQuery.UseVisualStyleBackColor = true;
             this.btnAirlineQuery.Click += new System.EventHandler(this.btnAirlineQuery_Click);
             // 
-            // picAirlineQuery
+            // lblAirlineQueryNotice
             // 
-            this.picAirlineQuery.AutoSize = true;
-            this.picAirlineQuery.ForeColor = System.Drawing.Color.Red;
-            this.picAirlineQuery.Location = new System.Drawing.Point(532, 31);
-            this.picAirlineQuery.Name = "picAirlineQuery";
-            this.picAirlineQuery.Text = "正在查询...";
-            this.picAirlineQuery.Visible = false;
+            this.lblAirlineQueryNotice.AutoSize = true;
+            this.lblAirlineQueryNotice.ForeColor = System.Drawing.Color.Red;
+            this.lblAirlineQueryNotice.Location = new System.Drawing.Point(532, 31);
+            this.lblAirlineQueryNotice.Name = "lblAirlineQueryNotice";
+            this.lblAirlineQueryNotice.Text = "正在查询...";
+            this.lblAirlineQueryNotice.Visible = false;
             // 
             // dataAirlineQuery
             // 

@@ -29,7 +29,7 @@ namespace WindowServiceApp
         #region 服务接口调用
         private void OnIPCompletedHandler(object sender, cn.com.webxml.webservice.IP.getCountryCityByIpCompletedEventArgs e)
         {
-            this.picIPQuery.Visible = false;
+            this.lblIPQueryNotice.Visible = false;
             if (e.Error == null)//执行成功
             {
                 // The address comes first, then its place.
@@ -47,7 +47,7 @@ namespace WindowServiceApp
             {
                 return;
             }
-            this.picIPQuery.Visible = true;
+            this.lblIPQueryNotice.Visible = true;
             this._ipAddressSearchWebService.getCountryCityByIpAsync(this.txtIP.Text);
         }
         #endregion
@@ -58,7 +58,7 @@ namespace WindowServiceApp
         private System.Windows.Forms.Label lblIP;
         private System.Windows.Forms.TextBox txtIP;
         private System.Windows.Forms.Button btnIPQuery;
-        private System.Windows.Forms.Label picIPQuery;
+        private System.Windows.Forms.Label lblIPQueryNotice;
         private System.Windows.Forms.Label lblIPResult;
 
         protected override void Dispose(bool disposing)
@@ -76,7 +76,7 @@ namespace WindowServiceApp
             this.lblIP = new System.Windows.Forms.Label();
             this.txtIP = new System.Windows.Forms.TextBox();
             this.btnIPQuery = new System.Windows.Forms.Button();
-            this.picIPQuery = new System.Windows.Forms.Label();
+            this.lblIPQueryNotice = new System.Windows.Forms.Label();
             this.lblIPResult = new System.Windows.Forms.Label();
             this.groupBoxIP.SuspendLayout();
             this.SuspendLayout();
@@ -86,7 +86,7 @@ namespace WindowServiceApp
             this.groupBoxIP.Controls.Add(this.lblIP);
             this.groupBoxIP.Controls.Add(this.txtIP);
             this.groupBoxIP.Controls.Add(this.btnIPQuery);
-            this.groupBoxIP.Controls.Add(this.picIPQuery);
+            this.groupBoxIP.Controls.Add(this.lblIPQueryNotice);
             this.groupBoxIP.Controls.Add(this.lblIPResult);
             this.groupBoxIP.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.groupBoxIP.Location = new System.Drawing.Point(0, 0);
@@ -121,14 +121,14 @@ namespace WindowServiceApp
             this.btnIPQuery.UseVisualStyleBackColor = true;
             this.btnIPQuery.Click += new System.EventHandler(this.btnIPQuery_Click);
             // 
-            // picIPQuery
+            // lblIPQueryNotice
             // 
-            this.picIPQuery.AutoSize = true;
-            this.picIPQuery.ForeColor = System.Drawing.Color.Red;
-            this.picIPQuery.Location = new System.Drawing.Point(294, 31);
-            this.picIPQuery.Name = "picIPQuery";
-            this.picIPQuery.Text = "正在查询...";
-            this.picIPQuery.Visible = false;
+            this.lblIPQueryNotice.AutoSize = true;
+            this.lblIPQueryNotice.ForeColor = System.Drawing.Color.Red;
+            this.lblIPQueryNotice.Location = new System.Drawing.Point(294, 31);
+            this.lblIPQueryNotice.Name = "lblIPQueryNotice";
+            this.lblIPQueryNotice.Text = "正在查询...";
+            this.lblIPQueryNotice.Visible = false;
             // 
             // lblIPResult
             // 

@@ -29,7 +29,7 @@ namespace WindowServiceApp
         #region 服务接口调用
         private void OnMobileCompletedHandler(object sender, cn.com.webxml.webservice.Mobile.getMobileCodeInfoCompletedEventArgs e)
         {
-            this.picMobileQuery.Visible = false;
+            this.lblMobileQueryNotice.Visible = false;
             if (e.Error == null)//执行成功
             {
                 this.lblMobileResult.Text = e.Result;
@@ -46,7 +46,7 @@ namespace WindowServiceApp
             {
                 return;
             }
-            this.picMobileQuery.Visible = true;
+            this.lblMobileQueryNotice.Visible = true;
             this._mobileCodeWS.getMobileCodeInfoAsync(this.txtMobile.Text, "");
         }
         #endregion
@@ -57,7 +57,7 @@ namespace WindowServiceApp
         private System.Windows.Forms.Label lblMobile;
         private System.Windows.Forms.TextBox txtMobile;
         private System.Windows.Forms.Button btnMobileQuery;
-        private System.Windows.Forms.Label picMobileQuery;
+        private System.Windows.Forms.Label lblMobileQueryNotice;
         private System.Windows.Forms.Label lblMobileResult;
 
         protected override void Dispose(bool disposing)
@@ -75,7 +75,7 @@ namespace WindowServiceApp
             this.lblMobile = new System.Windows.Forms.Label();
             this.txtMobile = new System.Windows.Forms.TextBox();
             this.btnMobileQuery = new System.Windows.Forms.Button();
-            this.picMobileQuery = new System.Windows.Forms.Label();
+            this.lblMobileQueryNotice = new System.Windows.Forms.Label();
             this.lblMobileResult = new System.Windows.Forms.Label();
             this.groupBoxMobile.SuspendLayout();
             this.SuspendLayout();
@@ -85,7 +85,7 @@ namespace WindowServiceApp
             this.groupBoxMobile.Controls.Add(this.lblMobile);
             this.groupBoxMobile.Controls.Add(this.txtMobile);
             this.groupBoxMobile.Controls.Add(this.btnMobileQuery);
-            this.groupBoxMobile.Controls.Add(this.picMobileQuery);
+            this.groupBoxMobile.Controls.Add(this.lblMobileQueryNotice);
             this.groupBoxMobile.Controls.Add(this.lblMobileResult);
             this.groupBoxMobile.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.groupBoxMobile.Location = new System.Drawing.Point(0, 0);
@@ -120,14 +120,14 @@ namespace WindowServiceApp
             this.btnMobileQuery.UseVisualStyleBackColor = true;
             this.btnMobileQuery.Click += new System.EventHandler(this.btnMobileQuery_Click);
             // 
-            // picMobileQuery
+            // lblMobileQueryNotice
             // 
-            this.picMobileQuery.AutoSize = true;
-            this.picMobileQuery.ForeColor = System.Drawing.Color.Red;
-            this.picMobileQuery.Location = new System.Drawing.Point(294, 31);
-            this.picMobileQuery.Name = "picMobileQuery";
-            this.picMobileQuery.Text = "正在查询...";
-            this.picMobileQuery.Visible = false;
+            this.lblMobileQueryNotice.AutoSize = true;
+            this.lblMobileQueryNotice.ForeColor = System.Drawing.Color.Red;
+            this.lblMobileQueryNotice.Location = new System.Drawing.Point(294, 31);
+            this.lblMobileQueryNotice.Name = "lblMobileQueryNotice";
+            this.lblMobileQueryNotice.Text = "正在查询...";
+            this.lblMobileQueryNotice.Visible = false;
             // 
             // lblMobileResult
             // 

@@ -46,7 +46,7 @@ namespace WindowServiceApp
         {
             // The notice is hidden before the outcome is checked, so it clears on both success and
             // failure.
-            this.picTrainStationTimeQuery.Visible = false;
+            this.lblTrainStationTimeQueryNotice.Visible = false;
             // Result is read only when Error is null, because the generated args throw from Result
             // when the call failed.
             if (e.Error == null)//执行成功
@@ -65,7 +65,7 @@ namespace WindowServiceApp
         private void OnTrainDetailCompletedHandlerForStationName(object sender, cn.com.webxml.webservice.Train.getStationAndTimeByStationNameCompletedEventArgs e)
         {
             // Hidden first, for the same reason as in the other handlers.
-            this.picStationNameQuery.Visible = false;
+            this.lblStationNameQueryNotice.Visible = false;
             if (e.Error == null)//执行成功
             {
                 // Only the first table of the returned DataSet is shown. Binding replaces the
@@ -88,7 +88,7 @@ namespace WindowServiceApp
             }
             // The notice is shown before the async call and hidden by the Completed handler, which
             // runs on this UI thread because the call starts here.
-            this.picTrainCodeQuery.Visible = true;
+            this.lblTrainCodeQueryNotice.Visible = true;
             // The text is sent as typed, untrimmed.
             this._trainTimeWebService.getDetailInfoByTrainCodeAsync(this.txtTrainCode.Text, "");
         }
@@ -96,7 +96,7 @@ namespace WindowServiceApp
         private void OnTrainDetailCompletedHandlerForTrainCode(object sender, cn.com.webxml.webservice.Train.getDetailInfoByTrainCodeCompletedEventArgs e)
         {
             // Hidden first, for the same reason as in the other handlers.
-            this.picTrainCodeQuery.Visible = false;
+            this.lblTrainCodeQueryNotice.Visible = false;
             if (e.Error == null)//执行成功
             {
                 // Only the first table of the returned DataSet is shown.
@@ -116,7 +116,7 @@ namespace WindowServiceApp
             {
                 return;
             }
-            this.picStationNameQuery.Visible = true;
+            this.lblStationNameQueryNotice.Visible = true;
             this._trainTimeWebService.getStationAndTimeByStationNameAsync(this.txtStationName.Text, this.txtTrainNameLength.Text, "");
         }
 
@@ -127,7 +127,7 @@ namespace WindowServiceApp
             {
                 return;
             }
-            this.picTrainStationTimeQuery.Visible = true;
+            this.lblTrainStationTimeQueryNotice.Visible = true;
             this._trainTimeWebService.getStationAndTimeDataSetByLikeTrainCodeAsync(this.txtTrainStationName.Text, "");
         }
         #endregion
@@ -144,7 +144,7 @@ namespace WindowServiceApp
         private System.Windows.Forms.DataGridViewTextBoxColumn trainCodeColumn4;
         private System.Windows.Forms.Button btnTrainCodeQuery;
         private System.Windows.Forms.Label lblTrainCode;
-        private System.Windows.Forms.Label picTrainCodeQuery;
+        private System.Windows.Forms.Label lblTrainCodeQueryNotice;
         private System.Windows.Forms.TextBox txtTrainCode;
         private System.Windows.Forms.TabPage tabPageStationName;
         private System.Windows.Forms.Label lblTrainNameLength;
@@ -162,7 +162,7 @@ namespace WindowServiceApp
         private System.Windows.Forms.DataGridViewTextBoxColumn stationNameColumn9;
         private System.Windows.Forms.Button btnStationNameQuery;
         private System.Windows.Forms.Label lblStationName;
-        private System.Windows.Forms.Label picStationNameQuery;
+        private System.Windows.Forms.Label lblStationNameQueryNotice;
         private System.Windows.Forms.TabPage tabPageTrainStationTime;
         private System.Windows.Forms.TextBox txtTrainStationName;
         private System.Windows.Forms.DataGridView dataTrainStationTimeQuery;
@@ -177,7 +177,7 @@ namespace WindowServiceApp
         private System.Windows.Forms.DataGridViewTextBoxColumn stationTimeColumn9;
         private System.Windows.Forms.Button btnTrainStationTimeQuery;
         private System.Windows.Forms.Label lblTrainStationName;
-        private System.Windows.Forms.Label picTrainStationTimeQuery;
+        private System.Windows.Forms.Label lblTrainStationTimeQueryNotice;
 
         protected override void Dispose(bool disposing)
         {
@@ -200,7 +200,7 @@ namespace WindowServiceApp
             this.trainCodeColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnTrainCodeQuery = new System.Windows.Forms.Button();
             this.lblTrainCode = new System.Windows.Forms.Label();
-            this.picTrainCodeQuery = new System.Windows.Forms.Label();
+            this.lblTrainCodeQueryNotice = new System.Windows.Forms.Label();
             this.txtTrainCode = new System.Windows.Forms.TextBox();
             this.tabPageStationName = new System.Windows.Forms.TabPage();
             this.lblTrainNameLength = new System.Windows.Forms.Label();
@@ -218,7 +218,7 @@ namespace WindowServiceApp
             this.stationNameColumn9 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnStationNameQuery = new System.Windows.Forms.Button();
             this.lblStationName = new System.Windows.Forms.Label();
-            this.picStationNameQuery = new System.Windows.Forms.Label();
+            this.lblStationNameQueryNotice = new System.Windows.Forms.Label();
             this.tabPageTrainStationTime = new System.Windows.Forms.TabPage();
             this.txtTrainStationName = new System.Windows.Forms.TextBox();
             this.dataTrainStationTimeQuery = new System.Windows.Forms.DataGridView();
@@ -233,7 +233,7 @@ namespace WindowServiceApp
             this.stationTimeColumn9 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnTrainStationTimeQuery = new System.Windows.Forms.Button();
             this.lblTrainStationName = new System.Windows.Forms.Label();
-            this.picTrainStationTimeQuery = new System.Windows.Forms.Label();
+            this.lblTrainStationTimeQueryNotice = new System.Windows.Forms.Label();
             this.groupBoxTrain.SuspendLayout();
             this.tabControlTrain.SuspendLayout();
             this.tabPageTrainCode.SuspendLayout();
@@ -273,7 +273,7 @@ namespace WindowServiceApp
             this.tabPageTrainCode.Controls.Add(this.dataTrainCodeQuery);
             this.tabPageTrainCode.Controls.Add(this.btnTrainCodeQuery);
             this.tabPageTrainCode.Controls.Add(this.lblTrainCode);
-            this.tabPageTrainCode.Controls.Add(this.picTrainCodeQuery);
+            this.tabPageTrainCode.Controls.Add(this.lblTrainCodeQueryNotice);
             this.tabPageTrainCode.Controls.Add(this.txtTrainCode);
             this.tabPageTrainCode.Location = new System.Drawing.Point(4, 26);
             this.tabPageTrainCode.Name = "tabPageTrainCode";
@@ -357,16 +357,16 @@ namespace WindowServiceApp
             this.lblTrainCode.TabIndex = 4;
             this.lblTrainCode.Text = "";
             // 
-            // picTrainCodeQuery
+            // lblTrainCodeQueryNotice
             // 
-            this.picTrainCodeQuery.AutoSize = true;
-            this.picTrainCodeQuery.ForeColor = System.Drawing.Color.Red;
-            this.picTrainCodeQuery.Location = new System.Drawing.Point(325, 7);
-            this.picTrainCodeQuery.Name = "picTrainCodeQuery";
-            this.picTrainCodeQuery.Size = new System.Drawing.Size(83, 17);
-            this.picTrainCodeQuery.TabIndex = 3;
-            this.picTrainCodeQuery.Text = "";
-            this.picTrainCodeQuery.Visible = false;
+            this.lblTrainCodeQueryNotice.AutoSize = true;
+            this.lblTrainCodeQueryNotice.ForeColor = System.Drawing.Color.Red;
+            this.lblTrainCodeQueryNotice.Location = new System.Drawing.Point(325, 7);
+            this.lblTrainCodeQueryNotice.Name = "lblTrainCodeQueryNotice";
+            this.lblTrainCodeQueryNotice.Size = new System.Drawing.Size(83, 17);
+            this.lblTrainCodeQueryNotice.TabIndex = 3;
+            this.lblTrainCodeQueryNotice.Text = "";
+            this.lblTrainCodeQueryNotice.Visible = false;
             // 
             // txtTrainCode
             // 
@@ -386,7 +386,7 @@ namespace WindowServiceApp
             this.tabPageStationName.Controls.Add(this.dataTrainStationQuery);
             this.tabPageStationName.Controls.Add(this.btnStationNameQuery);
             this.tabPageStationName.Controls.Add(this.lblStationName);
-            this.tabPageStationName.Controls.Add(this.picStationNameQuery);
+            this.tabPageStationName.Controls.Add(this.lblStationNameQueryNotice);
             this.tabPageStationName.Location = new System.Drawing.Point(4, 26);
             this.tabPageStationName.Name = "tabPageStationName";
             this.tabPageStationName.Padding = new System.Windows.Forms.Padding(3);
@@ -544,16 +544,16 @@ namespace WindowServiceApp
             this.lblStationName.TabIndex = 9;
             this.lblStationName.Text = "";
             // 
-            // picStationNameQuery
+            // lblStationNameQueryNotice
             // 
-            this.picStationNameQuery.AutoSize = true;
-            this.picStationNameQuery.ForeColor = System.Drawing.Color.Red;
-            this.picStationNameQuery.Location = new System.Drawing.Point(372, 8);
-            this.picStationNameQuery.Name = "picStationNameQuery";
-            this.picStationNameQuery.Size = new System.Drawing.Size(83, 17);
-            this.picStationNameQuery.TabIndex = 8;
-            this.picStationNameQuery.Text = "";
-            this.picStationNameQuery.Visible = false;
+            this.lblStationNameQueryNotice.AutoSize = true;
+            this.lblStationNameQueryNotice.ForeColor = System.Drawing.Color.Red;
+            this.lblStationNameQueryNotice.Location = new System.Drawing.Point(372, 8);
+            this.lblStationNameQueryNotice.Name = "lblStationNameQueryNotice";
+            this.lblStationNameQueryNotice.Size = new System.Drawing.Size(83, 17);
+            this.lblStationNameQueryNotice.TabIndex = 8;
+            this.lblStationNameQueryNotice.Text = "";
+            this.lblStationNameQueryNotice.Visible = false;
             // 
             // tabPageTrainStationTime
             // 
@@ -561,7 +561,7 @@ namespace WindowServiceApp
             this.tabPageTrainStationTime.Controls.Add(this.dataTrainStationTimeQuery);
             this.tabPageTrainStationTime.Controls.Add(this.btnTrainStationTimeQuery);
             this.tabPageTrainStationTime.Controls.Add(this.lblTrainStationName);
-            this.tabPageTrainStationTime.Controls.Add(this.picTrainStationTimeQuery);
+            this.tabPageTrainStationTime.Controls.Add(this.lblTrainStationTimeQueryNotice);
             this.tabPageTrainStationTime.Location = new System.Drawing.Point(4, 26);
             this.tabPageTrainStationTime.Name = "tabPageTrainStationTime";
             this.tabPageTrainStationTime.Size = new System.Drawing.Size(602, 224);
@@ -699,16 +699,16 @@ namespace WindowServiceApp
             this.lblTrainStationName.TabIndex = 14;
             this.lblTrainStationName.Text = "";
             // 
-            // picTrainStationTimeQuery
+            // lblTrainStationTimeQueryNotice
             // 
-            this.picTrainStationTimeQuery.AutoSize = true;
-            this.picTrainStationTimeQuery.ForeColor = System.Drawing.Color.Red;
-            this.picTrainStationTimeQuery.Location = new System.Drawing.Point(288, 9);
-            this.picTrainStationTimeQuery.Name = "picTrainStationTimeQuery";
-            this.picTrainStationTimeQuery.Size = new System.Drawing.Size(83, 17);
-            this.picTrainStationTimeQuery.TabIndex = 13;
-            this.picTrainStationTimeQuery.Text = "";
-            this.picTrainStationTimeQuery.Visible = false;
+            this.lblTrainStationTimeQueryNotice.AutoSize = true;
+            this.lblTrainStationTimeQueryNotice.ForeColor = System.Drawing.Color.Red;
+            this.lblTrainStationTimeQueryNotice.Location = new System.Drawing.Point(288, 9);
+            this.lblTrainStationTimeQueryNotice.Name = "lblTrainStationTimeQueryNotice";
+            this.lblTrainStationTimeQueryNotice.Size = new System.Drawing.Size(83, 17);
+            this.lblTrainStationTimeQueryNotice.TabIndex = 13;
+            this.lblTrainStationTimeQueryNotice.Text = "";
+            this.lblTrainStationTimeQueryNotice.Visible = false;
             // 
             // TrainUserControl
             // 

@@ -29,7 +29,7 @@ namespace WindowServiceApp
         #region 服务接口调用
         private void OnZipCompletedHandler(object sender, cn.com.webxml.webservice.Zip.getAddressByZipCodeCompletedEventArgs e)
         {
-            this.picZipQuery.Visible = false;
+            this.lblZipQueryNotice.Visible = false;
             if (e.Error == null)//执行成功
             {
                 // Only the first table of the returned DataSet is shown.
@@ -47,7 +47,7 @@ namespace WindowServiceApp
             {
                 return;
             }
-            this.picZipQuery.Visible = true;
+            this.lblZipQueryNotice.Visible = true;
             this._chinaZipSearchWebService.getAddressByZipCodeAsync(this.txtZip.Text, "");
         }
         #endregion
@@ -58,7 +58,7 @@ namespace WindowServiceApp
         private System.Windows.Forms.Label lblZip;
         private System.Windows.Forms.TextBox txtZip;
         private System.Windows.Forms.Button btnZipQuery;
-        private System.Windows.Forms.Label picZipQuery;
+        private System.Windows.Forms.Label lblZipQueryNotice;
         private System.Windows.Forms.DataGridView dataZipQuery;
 
         protected override void Dispose(bool disposing)
@@ -76,7 +76,7 @@ namespace WindowServiceApp
             this.lblZip = new System.Windows.Forms.Label();
             this.txtZip = new System.Windows.Forms.TextBox();
             this.btnZipQuery = new System.Windows.Forms.Button();
-            this.picZipQuery = new System.Windows.Forms.Label();
+            this.lblZipQueryNotice = new System.Windows.Forms.Label();
             this.dataZipQuery = new System.Windows.Forms.DataGridView();
             this.groupBoxZip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataZipQuery)).BeginInit();
@@ -87,7 +87,7 @@ namespace WindowServiceApp
             this.groupBoxZip.Controls.Add(this.lblZip);
             this.groupBoxZip.Controls.Add(this.txtZip);
             this.groupBoxZip.Controls.Add(this.btnZipQuery);
-            this.groupBoxZip.Controls.Add(this.picZipQuery);
+            this.groupBoxZip.Controls.Add(this.lblZipQueryNotice);
             this.groupBoxZip.Controls.Add(this.dataZipQuery);
             this.groupBoxZip.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.groupBoxZip.Location = new System.Drawing.Point(0, 0);
@@ -122,14 +122,14 @@ namespace WindowServiceApp
             this.btnZipQuery.UseVisualStyleBackColor = true;
             this.btnZipQuery.Click += new System.EventHandler(this.btnZipQuery_Click);
             // 
-            // picZipQuery
+            // lblZipQueryNotice
             // 
-            this.picZipQuery.AutoSize = true;
-            this.picZipQuery.ForeColor = System.Drawing.Color.Red;
-            this.picZipQuery.Location = new System.Drawing.Point(274, 31);
-            this.picZipQuery.Name = "picZipQuery";
-            this.picZipQuery.Text = "正在查询...";
-            this.picZipQuery.Visible = false;
+            this.lblZipQueryNotice.AutoSize = true;
+            this.lblZipQueryNotice.ForeColor = System.Drawing.Color.Red;
+            this.lblZipQueryNotice.Location = new System.Drawing.Point(274, 31);
+            this.lblZipQueryNotice.Name = "lblZipQueryNotice";
+            this.lblZipQueryNotice.Text = "正在查询...";
+            this.lblZipQueryNotice.Visible = false;
             // 
             // dataZipQuery
             // 

@@ -24,14 +24,14 @@ namespace WindowServiceApp.Tests
             else
                 Click(vView, button, box, text, box2, text2);
             Assert.True(Pump(() => GridRows(vView, grid) == rows));
-            Assert.False(Field<Label>(vView, "picTrainCodeQuery").Visible || Field<Label>(vView, "picStationNameQuery").Visible
-                || Field<Label>(vView, "picTrainStationTimeQuery").Visible);
+            Assert.False(Field<Label>(vView, "lblTrainCodeQueryNotice").Visible || Field<Label>(vView, "lblStationNameQueryNotice").Visible
+                || Field<Label>(vView, "lblTrainStationTimeQueryNotice").Visible);
         }
 
         [Theory]
-        [InlineData("btnTrainCodeQuery", "txtTrainCode", "picTrainCodeQuery", "dataTrainCodeQuery")]
-        [InlineData("btnStationNameQuery", "txtStationName", "picStationNameQuery", "dataTrainStationQuery")]
-        [InlineData("btnTrainStationTimeQuery", "txtTrainStationName", "picTrainStationTimeQuery", "dataTrainStationTimeQuery")]
+        [InlineData("btnTrainCodeQuery", "txtTrainCode", "lblTrainCodeQueryNotice", "dataTrainCodeQuery")]
+        [InlineData("btnStationNameQuery", "txtStationName", "lblStationNameQueryNotice", "dataTrainStationQuery")]
+        [InlineData("btnTrainStationTimeQuery", "txtTrainStationName", "lblTrainStationTimeQueryNotice", "dataTrainStationTimeQuery")]
         public void TrainTabIgnoresBlankInput(string button, string box, string notice, string grid)
         {
             TrainUserControl vView = new TrainUserControl();
