@@ -36,13 +36,13 @@ namespace WindowServiceApp
                 //Train Timetable WebService 事件响应
                 this._trainTimeWebService.getDetailInfoByTrainCodeCompleted += new cn.com.webxml.webservice.Train.getDetailInfoByTrainCodeCompletedEventHandler(OnTrainDetailCompletedHandlerForTrainCode);
                 this._trainTimeWebService.getStationAndTimeByStationNameCompleted += new cn.com.webxml.webservice.Train.getStationAndTimeByStationNameCompletedEventHandler(OnTrainDetailCompletedHandlerForStationName);
-                this._trainTimeWebService.getStationAndTimeDataSetByLikeTrainCodeCompleted += new cn.com.webxml.webservice.Train.getStationAndTimeDataSetByLikeTrainCodeCompletedEventHandler(OntrainStationTimeCompletedHandler);
+                this._trainTimeWebService.getStationAndTimeDataSetByLikeTrainCodeCompleted += new cn.com.webxml.webservice.Train.getStationAndTimeDataSetByLikeTrainCodeCompletedEventHandler(OnTrainStationTimeCompletedHandler);
             }
         }
         #endregion
 
         #region 服务接口调用
-        private void OntrainStationTimeCompletedHandler(object sender, cn.com.webxml.webservice.Train.getStationAndTimeDataSetByLikeTrainCodeCompletedEventArgs e)
+        private void OnTrainStationTimeCompletedHandler(object sender, cn.com.webxml.webservice.Train.getStationAndTimeDataSetByLikeTrainCodeCompletedEventArgs e)
         {
             // The notice is hidden before the outcome is checked, so it clears on both success and
             // failure.
